@@ -2,8 +2,6 @@ using Telerik.Windows.Controls.Charting;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 
 namespace SilverlightApplication17
 {
