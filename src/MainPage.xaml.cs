@@ -19,7 +19,7 @@ namespace SilverlightApplication17
             (RadChart1.DefaultView.ChartArea.AxisX as Axis).AutoRange = false;
             (RadChart1.DefaultView.ChartArea.AxisX as Axis).MinValue = 1;
             (RadChart1.DefaultView.ChartArea.AxisX as Axis).Step = 1;
-            (RadChart1.DefaultView.ChartArea.AxisX as Axis).MaxValue = 4;
+            (RadChart1.DefaultView.ChartArea.AxisX as Axis).MaxValue = 12;
 
             SeriesMapping mapping = new SeriesMapping();
             mapping.LegendLabel = "Fatigue Last 9 Games";

@@ -13,7 +13,7 @@ public class AppTests
         StringWriter output = new StringWriter();
         Console.SetOut(output);
         new App().Run();
-        Assert.Contains("X axis: 1 to 4 step 1\nFatigue Last 9 Games (Spline):\n XValue=1 YValue=20\n", output.ToString());
+        Assert.Contains("X axis: 1 to 12 step 1\nFatigue Last 9 Games (Spline):\n XValue=1 YValue=20\n", output.ToString());
         Assert.Contains(" XValue=12 YValue=84", output.ToString());
     }
 
