@@ -16,10 +16,10 @@ namespace SilverlightApplication17
             // binds to all twelve points.
             getUserCollection(); 
 
-            (RadChart1.DefaultView.ChartArea.AxisX as Axis).AutoRange = false;
-            (RadChart1.DefaultView.ChartArea.AxisX as Axis).MinValue = 1;
-            (RadChart1.DefaultView.ChartArea.AxisX as Axis).Step = 1;
-            (RadChart1.DefaultView.ChartArea.AxisX as Axis).MaxValue = 12;
+            RadChart1.DefaultView.ChartArea.AxisX.AutoRange = false;
+            RadChart1.DefaultView.ChartArea.AxisX.MinValue = 1;
+            RadChart1.DefaultView.ChartArea.AxisX.Step = 1;
+            RadChart1.DefaultView.ChartArea.AxisX.MaxValue = 12;
 
             SeriesMapping mapping = new SeriesMapping();
             mapping.LegendLabel = "Fatigue Last 9 Games";
